@@ -723,7 +723,9 @@ namespace CopyScreen
             var destRect = new Rectangle((width / 2) - (nSize.Width / 2), (height / 2) - (nSize.Height / 2), nSize.Width, nSize.Height);
             var destImage = new Bitmap(width, height);
 
-            destImage.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+            // A bitmap made under libgdiplus has resolution 0, which SetResolution refuses.
+            if(image.HorizontalResolution > 0 && image.VerticalResolution > 0)
+                destImage.SetResolution(image.HorizontalResolution, image.VerticalResolution);
 
             using(Graphics graphics = Graphics.FromImage(destImage))
             {

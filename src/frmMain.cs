@@ -138,9 +138,9 @@ namespace CopyScreen
 
             WindowState = FormWindowState.Normal;
             Visible = true;
-            // The current preview is redrawn through ResizeImage. When there is no preview yet, a
-            // full-screen capture is taken first.
-            picPrev.Image = ResizeImage(picPrev.Image, picPrev.Width, picPrev.Height);
+            // The preview is redrawn from m_Bitmap, the full picture, through ResizeImage. When
+            // there is no preview yet, a full-screen capture is taken first.
+            picPrev.Image = ResizeImage(m_Bitmap, picPrev.Width, picPrev.Height);
         }
 
 
@@ -464,9 +464,9 @@ namespace CopyScreen
             {
                 // A NotifyIcon opens its context menu only on a right click. Calling its
                 // non-public ShowContextMenu through reflection makes a left click open the same
-                // menu. This depends on that private method existing; if it is missing, GetMethod
-                // returns null and Invoke throws.
-                typeof(NotifyIcon).GetMethod("ShowContextMenu", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(TaskIcon, null);
+                // menu. Where that private method is missing (Mono), GetMethod returns null and the
+                // left click does nothing.
+                typeof(NotifyIcon).GetMethod("ShowContextMenu", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.Invoke(TaskIcon, null);
             }
         }
     }

@@ -358,8 +358,7 @@ namespace CopyScreen.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to [HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\CurrentVersion\Run]
-        ///&quot;CopyScreen&quot;=&quot;{0}&quot;.
+        ///   Looks up a localized string similar to HKEY_CURRENT_USER\Software\VelreNor\CopyScreen.
         /// </summary>
         internal static string RegisterSted {
             get {
