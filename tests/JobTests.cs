@@ -36,14 +36,22 @@ namespace CopyScreen.Tests
                 Application.DoEvents();
                 Assert.IsFalse(frm.Visible);
                 Assert.AreEqual(new Point(0, 200), frm.Location);
-                Assert.AreEqual("viewer", Global.g_OpenPath);
-                Assert.AreEqual("me", Global.g_MailUsername);
-                Assert.AreEqual("me@example.org", Global.g_MailUserMail);
-                Assert.AreEqual("localhost", Global.g_MailSmtpServer);
-                Assert.AreEqual("secret", Global.g_MailPassword);
                 Assert.AreEqual("you@example.org", Global.g_MailLastSent);
-                Assert.IsTrue(Get<Button>(frm, "btnMail").Enabled);
+                AssertSettingsRead(frm);
             }
+        }
+
+        /// <summary>
+        /// The settings that Job01 and Job08 store, as frmMain_Load leaves them.
+        /// </summary>
+        static void AssertSettingsRead(frmMain frm)
+        {
+            Assert.AreEqual("viewer", Global.g_OpenPath);
+            Assert.AreEqual("me", Global.g_MailUsername);
+            Assert.AreEqual("me@example.org", Global.g_MailUserMail);
+            Assert.AreEqual("localhost", Global.g_MailSmtpServer);
+            Assert.AreEqual("secret", Global.g_MailPassword);
+            Assert.IsTrue(Get<Button>(frm, "btnMail").Enabled);
         }
 
         [Test]
@@ -149,12 +157,7 @@ namespace CopyScreen.Tests
             using (var frm = new frmMain())
             {
                 Call(frm, "frmMain_Load", null, EventArgs.Empty);
-                Assert.AreEqual("viewer", Global.g_OpenPath);
-                Assert.AreEqual("me", Global.g_MailUsername);
-                Assert.AreEqual("me@example.org", Global.g_MailUserMail);
-                Assert.AreEqual("secret", Global.g_MailPassword);
-                Assert.AreEqual("localhost", Global.g_MailSmtpServer);
-                Assert.IsTrue(Get<Button>(frm, "btnMail").Enabled);
+                AssertSettingsRead(frm);
             }
         }
 
