@@ -379,7 +379,7 @@ namespace CopyScreen
                 }
                 else
                 if(MessageBox.Show("The address was not a valid email address", "Invalid email format", MessageBoxButtons.OK, MessageBoxIcon.Error) == DialogResult.OK)
-                    FrmEmail.ShowDialog(this);
+                    btnMail_Click(sender, e);
                 Cursor = Cursors.Default;
             }
         }
