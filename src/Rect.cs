@@ -25,13 +25,13 @@ namespace CopyScreen
         }
         public Rect(Image inBitmap, List<Point> points)
         {
-            this.bitmap = inBitmap;
+            SetSrcBitmap(inBitmap);
             this.points = points.ToList();
         }
 
         public Rect(Image inBitmap, Rectangle rectClip)
         {
-            this.bitmap = inBitmap;
+            SetSrcBitmap(inBitmap);
             this.RectClip = rectClip;
         }
 
@@ -40,6 +40,9 @@ namespace CopyScreen
         /// </summary>
         public void SetSrcBitmap(Image SrcBitmap)
         {
+            // The previous picture is no longer needed once another one is set.
+            if (bitmap != SrcBitmap)
+                bitmap.Dispose();
             bitmap = SrcBitmap;
         }
 
@@ -138,8 +141,7 @@ namespace CopyScreen
                 return null;
 
             //erstelle ein neues Bitmap auf Basis der übergebenen Bitmap
-            Bitmap newSrcBitmap = new Bitmap(source);
-
+            using (Bitmap newSrcBitmap = new Bitmap(source))
             using (Graphics gr = Graphics.FromImage(newSrcBitmap))//erstelle eine neue Grafik
             using (Brush br = new TextureBrush(source))
             { //und erstelle eine neue Bürste
@@ -148,6 +150,10 @@ namespace CopyScreen
                 gr.FillPolygon(br, points.ToArray());
                 //ermittle die Grösse dieser Bereichs
                 Rectangle rect = GetPointListBounds(points);
+                if (rect.Width <= 0)
+                    rect.Width = 2;
+                if (rect.Height <= 0)
+                    rect.Height = 2;
                 //erstelle ein Bitmap in dieser Grösse
                 Bitmap result_bm = new Bitmap(rect.Width, rect.Height);
 
@@ -175,8 +181,7 @@ namespace CopyScreen
             if (rRect.Height <= 0)
                 rRect.Height = 2;
             //erstelle ein neues Bitmap auf Basis der übergebenen Bitmap
-            Bitmap newSrcBitmap = new Bitmap(source);
-
+            using (Bitmap newSrcBitmap = new Bitmap(source))
             using (Graphics gr = Graphics.FromImage(newSrcBitmap))//erstelle eine neue Grafik
             using (Brush br = new TextureBrush(source))
             { //und erstelle eine neue Bürste

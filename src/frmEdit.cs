@@ -318,8 +318,9 @@ namespace CopyScreen
             picBilde.Image = frmMain.m_Bitmap;
             picBilde.Width = frmMain.m_Bitmap.Width;
             picBilde.Height = frmMain.m_Bitmap.Height;
-            hsc1.Maximum = picBilde.Width - pnl1.Width;
-            vsc1.Maximum = picBilde.Height - pnl1.Height;
+            // A picture smaller than the panel leaves the range at 0, so Minimum and Value stay 0.
+            hsc1.Maximum = Math.Max(0, picBilde.Width - pnl1.Width);
+            vsc1.Maximum = Math.Max(0, picBilde.Height - pnl1.Height);
 
             // Registration
             this.Left = (Int16)Convert.ToInt16(Microsoft.Win32.Registry.GetValue(mRegisterSted, "EditLeft", Convert.ToInt16(200)));
@@ -472,6 +473,7 @@ namespace CopyScreen
                     Bitmap Bm = new Bitmap(mBitmap); Graphics gr = Graphics.FromImage(Bm);
                     gr.SmoothingMode = SmoothingMode.AntiAlias;
                     gr.DrawLines(pn, Points.ToArray());
+                    gr.Dispose();
                     picBilde.Image = Bm; mBitmap = picBilde.Image;
 
                     // Record Undo
@@ -495,6 +497,7 @@ namespace CopyScreen
                     // drag began.
                     if (drawTool == DrawTool.Arrow) { pn.StartCap = LineCap.ArrowAnchor; gr.DrawLine(pn, MyRect.X, MyRect.Y, e.X, e.Y); }
                     if (drawTool == DrawTool.Line) { gr.DrawLine(pn, MyRect.X, MyRect.Y, e.X, e.Y); }
+                    gr.Dispose();
                     picBilde.Image = Bm; mBitmap = picBilde.Image;
 
                     // Record Undo
@@ -794,6 +797,7 @@ namespace CopyScreen
                     MyRect.Y += 3;
                     MyRect.Width += 25;
                     gr.DrawString(txtText.Text, DrawFont, DrawBrush, MyRect);
+                    DrawFont.Dispose(); DrawBrush.Dispose(); gr.Dispose();
                     txtText.Visible = false;
                     picBilde.Image = Bm; mBitmap = picBilde.Image;
 

@@ -174,6 +174,7 @@ namespace CopyScreen
             cbo1.Items.Clear();
             LoadList();
             cbo1.SelectedIndex = -1;
+            CheckButtons();
         }
 
         protected override void Dispose(bool disposing)

@@ -598,6 +598,8 @@ namespace CopyScreen
 
             WindowState = FormWindowState.Normal;
             Visible = true;
+            if(picPrev.Image != null)
+                picPrev.Image.Dispose();
             picPrev.Image = ResizeImage(m_Bitmap, picPrev.Width, picPrev.Height);
         }
 
@@ -611,11 +613,14 @@ namespace CopyScreen
             SendKeys.SendWait("%{PRTSC}");
 
 
-            m_Bitmap.Dispose();
+            if(m_Bitmap != null)
+                m_Bitmap.Dispose();
             m_Bitmap = Clipboard.GetImage();
 
             Visible = true;
             WindowState = FormWindowState.Normal;
+            if(picPrev.Image != null)
+                picPrev.Image.Dispose();
             picPrev.Image = ResizeImage(m_Bitmap, picPrev.Width, picPrev.Height);
         }
 
@@ -645,11 +650,20 @@ namespace CopyScreen
             var Crop = new frmScreen { BackgroundImage = m_Bitmap };
             Crop.ShowDialog(this);
             m_Bitmap = Global.g_MyRect.GetCroppedBitmap();
+            // g_MyRect keeps the capture of a selection until the next one replaces it; a capture
+            // left unselected, as after Escape, is released here.
+            if(Crop.BackgroundImage != Global.g_MyRect.bitmap)
+                Crop.BackgroundImage.Dispose();
+            Crop.Dispose();
 
+            if(picPrev.Image != null)
+                picPrev.Image.Dispose();
             picPrev.Image = ResizeImage(m_Bitmap, picPrev.Width, picPrev.Height);
             Visible = true;
             WindowState = FormWindowState.Normal;
-            Clipboard.SetImage(m_Bitmap);
+            // Nothing is selected when a freehand selection never had points (Escape or a click).
+            if(m_Bitmap != null)
+                Clipboard.SetImage(m_Bitmap);
         }
 
         private static void SendMail(string recipient, string subject, string body, string attachmentFilename)
@@ -684,6 +698,13 @@ namespace CopyScreen
                 MessageBox.Show("Something went wrong, email was not sent.", "Email", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 throw;
             }
+            finally
+            {
+                // Disposing the attachments closes the attached file.
+                message.Attachments.Dispose();
+                message.Dispose();
+                client.Dispose();
+            }
         }
 
         /// <summary>
@@ -694,8 +715,8 @@ namespace CopyScreen
         {
             var sz = new Size(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height);
             var Save = new Bitmap(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height);
-            var g = Graphics.FromImage(Save);
-            g.CopyFromScreen(new Point(0, 0), new Point(0, 0), sz);
+            using(var g = Graphics.FromImage(Save))
+                g.CopyFromScreen(new Point(0, 0), new Point(0, 0), sz);
             return Save;
         }
 

@@ -79,6 +79,7 @@ namespace CopyScreen
                 mnuStartWhenWindowsStart.Checked = false;
             else
                 mnuStartWhenWindowsStart.Checked = true;
+            startwhenwindowsstart.Close();
         }
 
 
@@ -167,6 +168,7 @@ namespace CopyScreen
                 rk.SetValue(Application.ProductName, Application.ExecutablePath);
             else
                 rk.DeleteValue(Application.ProductName, false);
+            rk.Close();
         }
 
 
@@ -174,7 +176,8 @@ namespace CopyScreen
         {
             // The shared bitmap is released and the tray icon is hidden before exit. Otherwise the
             // icon can linger in the tray until the mouse passes over it.
-            m_Bitmap.Dispose();
+            if(m_Bitmap != null)
+                m_Bitmap.Dispose();
             TaskIcon.Visible = false;
             Application.Exit();
         }
@@ -262,6 +265,7 @@ namespace CopyScreen
 
         private void ToolBtnEdit_Click(object sender, EventArgs e)
         {
+            if(m_Bitmap == null) return;
             var frmEdit = new frmEdit();
             frmEdit.ShowDialog(this);
             // After the edit dialog closes, the preview and clipboard are refreshed from m_Bitmap,
@@ -347,8 +351,8 @@ namespace CopyScreen
             }
             catch(System.Runtime.InteropServices.ExternalException)
             {
-                // A save failure such as a locked file from an earlier send is retried under a new
-                // name. Next(999) gives a suffix from 0 to 998, for example
+                // A save failure such as a file that another program holds open is retried under a
+                // new name. Next(999) gives a suffix from 0 to 998, for example
                 // CopyScreenPicture417.jpg.
                 var rnd = new Random();
                 int rndnum = rnd.Next(999);
@@ -443,6 +447,7 @@ namespace CopyScreen
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
+            if(m_Bitmap == null) return;
             var pd = new PrintDocument();
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
             // This sets only the preview window's position and size on the desktop, 800 by 800 at
@@ -450,6 +455,8 @@ namespace CopyScreen
             var rectangle1 = new Rectangle(50, 50, 800, 800);
             var printPreviewDialog = new PrintPreviewDialog { Document = pd, ShowIcon = true, Icon = Properties.Resources.Print16, DesktopBounds = rectangle1 };
             printPreviewDialog.ShowDialog(this);
+            printPreviewDialog.Dispose();
+            pd.Dispose();
         }
 
         private void TaskIcon_MouseDoubleClick(object sender, MouseEventArgs e)

@@ -95,7 +95,7 @@ namespace CopyScreen
                 MyRect.Width = e.X - MyRect.X;
                 MyRect.Height = e.Y - MyRect.Y;
                 Global.g_MyRect.SetSrcBitmap(BackgroundImage);
-                Global.g_MyRect.SetSrcRect(MyRect);
+                Global.g_MyRect.SetSrcRect(Global.TurnRect(e.X, e.Y, MyRect));
             }
 
             if (Global.SelectionStyle == Global.SelectSelection.Fixed16 ||
@@ -138,13 +138,15 @@ namespace CopyScreen
                 Global.SelectionStyle == Global.SelectSelection.Fixed128)
             {
                 //zeiche Rahmen um Pick-Bereich
+                // A drag up or to the left gives a negative size, so the frame is turned first.
+                Rectangle frame = Global.TurnRect(MyRect.Right, MyRect.Bottom, MyRect);
                 using (Pen pen = new Pen(Color.Black))
                 {
                     pen.DashPattern = new float[] { 5, 5 };
-                    e.Graphics.DrawRectangle(Pens.White, MyRect);
-                    e.Graphics.DrawRectangle(pen, MyRect);
+                    e.Graphics.DrawRectangle(Pens.White, frame);
+                    e.Graphics.DrawRectangle(pen, frame);
                     SolidBrush mySolidBrush = new SolidBrush(Color.FromArgb(25, Color.Blue));
-                    e.Graphics.FillRectangle(mySolidBrush, MyRect);
+                    e.Graphics.FillRectangle(mySolidBrush, frame);
                     mySolidBrush.Dispose();
                 }
             }

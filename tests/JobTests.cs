@@ -12,9 +12,9 @@ using NUnit.Framework;
 namespace CopyScreen.Tests
 {
     /// <summary>
-    /// One test a job of shared/JOBS.md, through the program's own forms and handlers. Jobs 3 and 5
-    /// need Windows; jobs that end in a modal dialog, another program or a printer are tested in
-    /// the code under that end.
+    /// One test a job of shared/JOBS.md, through the program's own forms and handlers. Job 3 needs
+    /// Windows, and so does the picture of job 5; jobs that end in a modal dialog, another program
+    /// or a printer are tested in the code under that end.
     /// </summary>
     [TestFixture]
     public class JobTests : Fixture
@@ -86,6 +86,20 @@ namespace CopyScreen.Tests
         }
 
         [Test]
+        public void Job05_WindowCaptureThatGetsNoPictureCanBeTakenAgain()
+        {
+            // Nothing here answers Alt+Print Screen, so the clipboard gives no picture back.
+            Clipboard.Clear();
+            using (var frm = new frmMain())
+            {
+                Call(frm, "mnuSaveWindow_Click", null, EventArgs.Empty);
+                Call(frm, "mnuSaveWindow_Click", null, EventArgs.Empty);
+                Assert.IsNull(frmMain.m_Bitmap);
+                Assert.IsTrue(frm.Visible);
+            }
+        }
+
+        [Test]
         public void Job06_SelectedAreaIsCutFromTheCapture()
         {
             var capture = Filled(200, 200, Color.White);
@@ -99,6 +113,19 @@ namespace CopyScreen.Tests
             Assert.AreEqual(new Size(50, 30), picture.Size);
             Assert.AreEqual(Color.Blue.ToArgb(), picture.GetPixel(0, 0).ToArgb());
             Assert.AreEqual(Color.Blue.ToArgb(), picture.GetPixel(49, 29).ToArgb());
+
+            // Dragged up and to the left, the same area is framed and cut.
+            using (var crop = new frmScreen { BackgroundImage = capture })
+            using (var screen = Filled(200, 200, Color.Green))
+            using (var g = Graphics.FromImage(screen))
+            {
+                Drag(crop, "frmScreen_Mouse", new Point(60, 50), new Point(10, 20));
+                Call(crop, "frmScreen_Paint", crop, new PaintEventArgs(g, new Rectangle(0, 0, 200, 200)));
+                Assert.AreNotEqual(Color.Green.ToArgb(), screen.GetPixel(10, 35).ToArgb());
+            }
+            picture = (Bitmap)Global.g_MyRect.GetCroppedBitmap();
+            Assert.AreEqual(new Size(50, 30), picture.Size);
+            Assert.AreEqual(Color.Blue.ToArgb(), picture.GetPixel(0, 0).ToArgb());
 
             // A fixed square ends at the pointer.
             Global.SelectionStyle = Global.SelectSelection.Fixed16;
@@ -276,6 +303,15 @@ namespace CopyScreen.Tests
                 close = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
                 Call(frm, "frmMain_FormClosing", null, close);
                 Assert.IsFalse(close.Cancel);
+            }
+
+            // Exit ends the program also when no picture is left.
+            frmMain.m_Bitmap = null;
+            using (var frm = new frmMain())
+            {
+                frm.Show();
+                Call(frm, "mnuExit_Click", null, EventArgs.Empty);
+                Assert.IsTrue(frm.IsDisposed);
             }
         }
     }

@@ -24,6 +24,9 @@ namespace CopyScreen.Tests
             Assert.AreEqual(Color.Blue.ToArgb(), picture.GetPixel(2, 2).ToArgb());
             // Outside the polygon the background is white.
             Assert.AreEqual(Color.White.ToArgb(), picture.GetPixel(37, 37).ToArgb());
+            // A stroke along one line still gives a picture.
+            var line = new Rect(capture, new List<Point> { new Point(10, 10), new Point(50, 10), new Point(30, 10), new Point(20, 10) });
+            Assert.AreEqual(new Size(40, 2), line.GetCroppedBitmap().Size);
 
             Global.SelectionStyle = Global.SelectSelection.Rectangle;
             var click = new Rect(capture, new Rectangle(30, 30, 0, -5));
