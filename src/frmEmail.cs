@@ -71,16 +71,16 @@ namespace CopyScreen
             if (!DirExist(Global.g_FilePlace))
                 MakeDir(Global.g_FilePlace);
             // g_FilePlace is joined without a separator, so it must already end with one.
-            var num = Global.g_FilePlace + "MailAddress.txt";
-            if (!FileExist(num))
+            var addressFile = Global.g_FilePlace + "MailAddress.txt";
+            if (!FileExist(addressFile))
             {
                 // A missing file is created empty so later reads and the Edit button find it.
-                new StreamWriter(File.Create(num)).Close();
+                new StreamWriter(File.Create(addressFile)).Close();
             }
             else
             {
                 // Blank lines are skipped, so the list never shows empty entries.
-                foreach (string readLine in File.ReadLines(num, Encoding.UTF8))
+                foreach (string readLine in File.ReadLines(addressFile, Encoding.UTF8))
                 {
                     if (!string.IsNullOrEmpty(readLine))
                         cbo1.Items.Add(readLine);
@@ -102,18 +102,18 @@ namespace CopyScreen
 
         private void AddToList(string Address)
         {
-            var flag = true;
-            foreach (var objA in cbo1.Items)
+            var isNew = true;
+            foreach (var item in cbo1.Items)
             {
                 // The match is exact and case-sensitive. A known address is neither added nor
                 // saved again.
-                if ((string) objA == Address)
+                if ((string) item == Address)
                 {
-                    flag = false;
+                    isNew = false;
                     break;
                 }
             }
-            if (!flag)
+            if (!isNew)
                 return;
             cbo1.Items.Add(Address);
             SaveList();
