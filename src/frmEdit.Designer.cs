@@ -24,35 +24,35 @@ namespace CopyScreen
             this.picBilde = new System.Windows.Forms.PictureBox();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolBtn = new System.Windows.Forms.ToolStripDropDownButton();
+            this.toolBtnColor = new System.Windows.Forms.ToolStripDropDownButton();
             this.toolBtnBlack = new System.Windows.Forms.ToolStripMenuItem();
             this.toolBtnWhite = new System.Windows.Forms.ToolStripMenuItem();
             this.toolBtnRed = new System.Windows.Forms.ToolStripMenuItem();
             this.toolBtnGreen = new System.Windows.Forms.ToolStripMenuItem();
             this.toolBtnBlue = new System.Windows.Forms.ToolStripMenuItem();
             this.toolBtnYellow = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolBtn7 = new System.Windows.Forms.ToolStripButton();
+            this.toolBtnMarker = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolBtn3 = new System.Windows.Forms.ToolStripDropDownButton();
-            this.toolBtn3px1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolBtn3px3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolBtn3px5 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolBtn3px7 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolBtn3px9 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolBtn3px13 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolBtn2 = new System.Windows.Forms.ToolStripDropDownButton();
-            this.toolBtn2Freehand = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolBtn2Rectangle = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolBtn2Ellipse = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolBtn2Arrow = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolBtn2Line = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolBtn2Text = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolBtnThickness = new System.Windows.Forms.ToolStripDropDownButton();
+            this.toolBtnPen1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolBtnPen3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolBtnPen5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolBtnPen7 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolBtnPen9 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolBtnPen13 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolBtnTool = new System.Windows.Forms.ToolStripDropDownButton();
+            this.toolBtnFreehand = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolBtnRectangle = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolBtnEllipse = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolBtnArrow = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolBtnLine = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolBtnText = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolBtn4 = new System.Windows.Forms.ToolStripButton();
-            this.toolBtn6 = new System.Windows.Forms.ToolStripButton();
-            this.toolBtn5 = new System.Windows.Forms.ToolStripButton();
+            this.toolBtnUndo = new System.Windows.Forms.ToolStripButton();
+            this.toolBtnCancel = new System.Windows.Forms.ToolStripButton();
+            this.toolBtnOk = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolBtn8 = new System.Windows.Forms.ToolStripButton();
+            this.toolBtnRedo = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.pnl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picBilde)).BeginInit();
@@ -132,17 +132,17 @@ namespace CopyScreen
             this.toolStrip1.ImageScalingSize = new System.Drawing.Size(32, 32);
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripSeparator1,
-            this.toolBtn,
-            this.toolBtn7,
+            this.toolBtnColor,
+            this.toolBtnMarker,
             this.toolStripSeparator5,
-            this.toolBtn3,
-            this.toolBtn2,
+            this.toolBtnThickness,
+            this.toolBtnTool,
             this.toolStripSeparator2,
-            this.toolBtn4,
-            this.toolBtn6,
-            this.toolBtn5,
+            this.toolBtnUndo,
+            this.toolBtnCancel,
+            this.toolBtnOk,
             this.toolStripSeparator4,
-            this.toolBtn8,
+            this.toolBtnRedo,
             this.toolStripSeparator3});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
@@ -156,19 +156,19 @@ namespace CopyScreen
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolBtn
+            // toolBtnColor
             // 
-            this.toolBtn.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolBtnColor.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolBtnBlack,
             this.toolBtnWhite,
             this.toolBtnRed,
             this.toolBtnGreen,
             this.toolBtnBlue,
             this.toolBtnYellow});
-            this.toolBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolBtn.Name = "toolBtn";
-            this.toolBtn.Size = new System.Drawing.Size(49, 22);
-            this.toolBtn.Text = "Color";
+            this.toolBtnColor.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolBtnColor.Name = "toolBtnColor";
+            this.toolBtnColor.Size = new System.Drawing.Size(49, 22);
+            this.toolBtnColor.Text = "Color";
             // 
             // toolBtnBlack
             // 
@@ -212,167 +212,167 @@ namespace CopyScreen
             this.toolBtnYellow.Text = "Yellow";
             this.toolBtnYellow.Click += new System.EventHandler(this.toolBtnYellow_Click);
             // 
-            // toolBtn7
+            // toolBtnMarker
             // 
-            this.toolBtn7.CheckOnClick = true;
-            this.toolBtn7.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolBtn7.Name = "toolBtn7";
-            this.toolBtn7.Size = new System.Drawing.Size(48, 22);
-            this.toolBtn7.Text = "Marker";
-            this.toolBtn7.ToolTipText = "Selected color becomes 50% transparent";
-            this.toolBtn7.Click += new System.EventHandler(this.toolBtn7_Click);
+            this.toolBtnMarker.CheckOnClick = true;
+            this.toolBtnMarker.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolBtnMarker.Name = "toolBtnMarker";
+            this.toolBtnMarker.Size = new System.Drawing.Size(48, 22);
+            this.toolBtnMarker.Text = "Marker";
+            this.toolBtnMarker.ToolTipText = "Selected color becomes 50% transparent";
+            this.toolBtnMarker.Click += new System.EventHandler(this.toolBtnMarker_Click);
             // 
             // toolStripSeparator5
             // 
             this.toolStripSeparator5.Name = "toolStripSeparator5";
             this.toolStripSeparator5.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolBtn3
+            // toolBtnThickness
             // 
-            this.toolBtn3.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolBtn3px1,
-            this.toolBtn3px3,
-            this.toolBtn3px5,
-            this.toolBtn3px7,
-            this.toolBtn3px9,
-            this.toolBtn3px13});
-            this.toolBtn3.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolBtn3.Name = "toolBtn3";
-            this.toolBtn3.Size = new System.Drawing.Size(72, 22);
-            this.toolBtn3.Text = "Thickness";
-            this.toolBtn3.ToolTipText = "Line thickness";
+            this.toolBtnThickness.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolBtnPen1,
+            this.toolBtnPen3,
+            this.toolBtnPen5,
+            this.toolBtnPen7,
+            this.toolBtnPen9,
+            this.toolBtnPen13});
+            this.toolBtnThickness.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolBtnThickness.Name = "toolBtnThickness";
+            this.toolBtnThickness.Size = new System.Drawing.Size(72, 22);
+            this.toolBtnThickness.Text = "Thickness";
+            this.toolBtnThickness.ToolTipText = "Line thickness";
             // 
-            // toolBtn3px1
+            // toolBtnPen1
             // 
-            this.toolBtn3px1.Name = "toolBtn3px1";
-            this.toolBtn3px1.Size = new System.Drawing.Size(101, 22);
-            this.toolBtn3px1.Text = "1 px";
-            this.toolBtn3px1.Click += new System.EventHandler(this.toolBtn3px1_Click);
+            this.toolBtnPen1.Name = "toolBtnPen1";
+            this.toolBtnPen1.Size = new System.Drawing.Size(101, 22);
+            this.toolBtnPen1.Text = "1 px";
+            this.toolBtnPen1.Click += new System.EventHandler(this.toolBtnPen1_Click);
             // 
-            // toolBtn3px3
+            // toolBtnPen3
             // 
-            this.toolBtn3px3.Name = "toolBtn3px3";
-            this.toolBtn3px3.Size = new System.Drawing.Size(101, 22);
-            this.toolBtn3px3.Text = "3 px";
-            this.toolBtn3px3.Click += new System.EventHandler(this.toolBtn3px3_Click);
+            this.toolBtnPen3.Name = "toolBtnPen3";
+            this.toolBtnPen3.Size = new System.Drawing.Size(101, 22);
+            this.toolBtnPen3.Text = "3 px";
+            this.toolBtnPen3.Click += new System.EventHandler(this.toolBtnPen3_Click);
             // 
-            // toolBtn3px5
+            // toolBtnPen5
             // 
-            this.toolBtn3px5.Name = "toolBtn3px5";
-            this.toolBtn3px5.Size = new System.Drawing.Size(101, 22);
-            this.toolBtn3px5.Text = "5 px";
-            this.toolBtn3px5.Click += new System.EventHandler(this.toolBtn3px5_Click);
+            this.toolBtnPen5.Name = "toolBtnPen5";
+            this.toolBtnPen5.Size = new System.Drawing.Size(101, 22);
+            this.toolBtnPen5.Text = "5 px";
+            this.toolBtnPen5.Click += new System.EventHandler(this.toolBtnPen5_Click);
             // 
-            // toolBtn3px7
+            // toolBtnPen7
             // 
-            this.toolBtn3px7.Name = "toolBtn3px7";
-            this.toolBtn3px7.Size = new System.Drawing.Size(101, 22);
-            this.toolBtn3px7.Text = "7 px";
-            this.toolBtn3px7.Click += new System.EventHandler(this.toolBtn3px7_Click);
+            this.toolBtnPen7.Name = "toolBtnPen7";
+            this.toolBtnPen7.Size = new System.Drawing.Size(101, 22);
+            this.toolBtnPen7.Text = "7 px";
+            this.toolBtnPen7.Click += new System.EventHandler(this.toolBtnPen7_Click);
             // 
-            // toolBtn3px9
+            // toolBtnPen9
             // 
-            this.toolBtn3px9.Name = "toolBtn3px9";
-            this.toolBtn3px9.Size = new System.Drawing.Size(101, 22);
-            this.toolBtn3px9.Text = "9 px";
-            this.toolBtn3px9.Click += new System.EventHandler(this.toolBtn3px9_Click);
+            this.toolBtnPen9.Name = "toolBtnPen9";
+            this.toolBtnPen9.Size = new System.Drawing.Size(101, 22);
+            this.toolBtnPen9.Text = "9 px";
+            this.toolBtnPen9.Click += new System.EventHandler(this.toolBtnPen9_Click);
             // 
-            // toolBtn3px13
+            // toolBtnPen13
             // 
-            this.toolBtn3px13.Name = "toolBtn3px13";
-            this.toolBtn3px13.Size = new System.Drawing.Size(101, 22);
-            this.toolBtn3px13.Text = "13 px";
-            this.toolBtn3px13.Click += new System.EventHandler(this.toolBtn3px13_Click);
+            this.toolBtnPen13.Name = "toolBtnPen13";
+            this.toolBtnPen13.Size = new System.Drawing.Size(101, 22);
+            this.toolBtnPen13.Text = "13 px";
+            this.toolBtnPen13.Click += new System.EventHandler(this.toolBtnPen13_Click);
             // 
-            // toolBtn2
+            // toolBtnTool
             // 
-            this.toolBtn2.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolBtn2Freehand,
-            this.toolBtn2Rectangle,
-            this.toolBtn2Ellipse,
-            this.toolBtn2Arrow,
-            this.toolBtn2Line,
-            this.toolBtn2Text});
-            this.toolBtn2.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolBtn2.Name = "toolBtn2";
-            this.toolBtn2.Size = new System.Drawing.Size(44, 22);
-            this.toolBtn2.Text = "Tool";
+            this.toolBtnTool.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolBtnFreehand,
+            this.toolBtnRectangle,
+            this.toolBtnEllipse,
+            this.toolBtnArrow,
+            this.toolBtnLine,
+            this.toolBtnText});
+            this.toolBtnTool.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolBtnTool.Name = "toolBtnTool";
+            this.toolBtnTool.Size = new System.Drawing.Size(44, 22);
+            this.toolBtnTool.Text = "Tool";
             // 
-            // toolBtn2Freehand
+            // toolBtnFreehand
             // 
-            this.toolBtn2Freehand.Name = "toolBtn2Freehand";
-            this.toolBtn2Freehand.Size = new System.Drawing.Size(126, 22);
-            this.toolBtn2Freehand.Text = "Freehand";
-            this.toolBtn2Freehand.Click += new System.EventHandler(this.toolBtn2Freehand_Click);
+            this.toolBtnFreehand.Name = "toolBtnFreehand";
+            this.toolBtnFreehand.Size = new System.Drawing.Size(126, 22);
+            this.toolBtnFreehand.Text = "Freehand";
+            this.toolBtnFreehand.Click += new System.EventHandler(this.toolBtnFreehand_Click);
             // 
-            // toolBtn2Rectangle
+            // toolBtnRectangle
             // 
-            this.toolBtn2Rectangle.Name = "toolBtn2Rectangle";
-            this.toolBtn2Rectangle.Size = new System.Drawing.Size(126, 22);
-            this.toolBtn2Rectangle.Text = "Rectangle";
-            this.toolBtn2Rectangle.Click += new System.EventHandler(this.toolBtn2Rectangle_Click);
+            this.toolBtnRectangle.Name = "toolBtnRectangle";
+            this.toolBtnRectangle.Size = new System.Drawing.Size(126, 22);
+            this.toolBtnRectangle.Text = "Rectangle";
+            this.toolBtnRectangle.Click += new System.EventHandler(this.toolBtnRectangle_Click);
             // 
-            // toolBtn2Ellipse
+            // toolBtnEllipse
             // 
-            this.toolBtn2Ellipse.Name = "toolBtn2Ellipse";
-            this.toolBtn2Ellipse.Size = new System.Drawing.Size(126, 22);
-            this.toolBtn2Ellipse.Text = "Ellipse";
-            this.toolBtn2Ellipse.Click += new System.EventHandler(this.toolBtn2Ellipse_Click);
+            this.toolBtnEllipse.Name = "toolBtnEllipse";
+            this.toolBtnEllipse.Size = new System.Drawing.Size(126, 22);
+            this.toolBtnEllipse.Text = "Ellipse";
+            this.toolBtnEllipse.Click += new System.EventHandler(this.toolBtnEllipse_Click);
             // 
-            // toolBtn2Arrow
+            // toolBtnArrow
             // 
-            this.toolBtn2Arrow.Name = "toolBtn2Arrow";
-            this.toolBtn2Arrow.Size = new System.Drawing.Size(126, 22);
-            this.toolBtn2Arrow.Text = "Arrow";
-            this.toolBtn2Arrow.Click += new System.EventHandler(this.toolBtn2Arrow_Click);
+            this.toolBtnArrow.Name = "toolBtnArrow";
+            this.toolBtnArrow.Size = new System.Drawing.Size(126, 22);
+            this.toolBtnArrow.Text = "Arrow";
+            this.toolBtnArrow.Click += new System.EventHandler(this.toolBtnArrow_Click);
             // 
-            // toolBtn2Line
+            // toolBtnLine
             // 
-            this.toolBtn2Line.Name = "toolBtn2Line";
-            this.toolBtn2Line.Size = new System.Drawing.Size(126, 22);
-            this.toolBtn2Line.Text = "Line";
-            this.toolBtn2Line.Click += new System.EventHandler(this.toolBtn2Line_Click);
+            this.toolBtnLine.Name = "toolBtnLine";
+            this.toolBtnLine.Size = new System.Drawing.Size(126, 22);
+            this.toolBtnLine.Text = "Line";
+            this.toolBtnLine.Click += new System.EventHandler(this.toolBtnLine_Click);
             // 
-            // toolBtn2Text
+            // toolBtnText
             // 
-            this.toolBtn2Text.Name = "toolBtn2Text";
-            this.toolBtn2Text.Size = new System.Drawing.Size(126, 22);
-            this.toolBtn2Text.Text = "Text";
-            this.toolBtn2Text.ToolTipText = "Use mouse wheel to change font size.\r\nCTRL + B/F for bold text.\r\nCTRL + I/K for italic text.\r\nCTRL + U for underlined text.";
-            this.toolBtn2Text.Click += new System.EventHandler(this.toolBtn2Text_Click);
+            this.toolBtnText.Name = "toolBtnText";
+            this.toolBtnText.Size = new System.Drawing.Size(126, 22);
+            this.toolBtnText.Text = "Text";
+            this.toolBtnText.ToolTipText = "Use mouse wheel to change font size.\r\nCTRL + B/F for bold text.\r\nCTRL + I/K for italic text.\r\nCTRL + U for underlined text.";
+            this.toolBtnText.Click += new System.EventHandler(this.toolBtnText_Click);
             // 
             // toolStripSeparator2
             // 
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolBtn4
+            // toolBtnUndo
             // 
-            this.toolBtn4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolBtn4.Enabled = false;
-            this.toolBtn4.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolBtn4.Name = "toolBtn4";
-            this.toolBtn4.Size = new System.Drawing.Size(23, 22);
-            this.toolBtn4.ToolTipText = "Undo";
-            this.toolBtn4.Click += new System.EventHandler(this.toolBtn4_Click);
+            this.toolBtnUndo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolBtnUndo.Enabled = false;
+            this.toolBtnUndo.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolBtnUndo.Name = "toolBtnUndo";
+            this.toolBtnUndo.Size = new System.Drawing.Size(23, 22);
+            this.toolBtnUndo.ToolTipText = "Undo";
+            this.toolBtnUndo.Click += new System.EventHandler(this.toolBtnUndo_Click);
             // 
-            // toolBtn6
+            // toolBtnCancel
             // 
-            this.toolBtn6.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.toolBtn6.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolBtn6.Name = "toolBtn6";
-            this.toolBtn6.Size = new System.Drawing.Size(47, 22);
-            this.toolBtn6.Text = "Cancel";
-            this.toolBtn6.Click += new System.EventHandler(this.toolBtn6_Click);
+            this.toolBtnCancel.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.toolBtnCancel.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolBtnCancel.Name = "toolBtnCancel";
+            this.toolBtnCancel.Size = new System.Drawing.Size(47, 22);
+            this.toolBtnCancel.Text = "Cancel";
+            this.toolBtnCancel.Click += new System.EventHandler(this.toolBtnCancel_Click);
             // 
-            // toolBtn5
+            // toolBtnOk
             // 
-            this.toolBtn5.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.toolBtn5.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolBtn5.Name = "toolBtn5";
-            this.toolBtn5.Size = new System.Drawing.Size(26, 22);
-            this.toolBtn5.Text = "Ok";
-            this.toolBtn5.Click += new System.EventHandler(this.toolBtn5_Click);
+            this.toolBtnOk.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.toolBtnOk.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolBtnOk.Name = "toolBtnOk";
+            this.toolBtnOk.Size = new System.Drawing.Size(26, 22);
+            this.toolBtnOk.Text = "Ok";
+            this.toolBtnOk.Click += new System.EventHandler(this.toolBtnOk_Click);
             // 
             // toolStripSeparator4
             // 
@@ -380,15 +380,15 @@ namespace CopyScreen
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             this.toolStripSeparator4.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolBtn8
+            // toolBtnRedo
             // 
-            this.toolBtn8.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolBtn8.Enabled = false;
-            this.toolBtn8.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolBtn8.Name = "toolBtn8";
-            this.toolBtn8.Size = new System.Drawing.Size(23, 22);
-            this.toolBtn8.ToolTipText = "Redo";
-            this.toolBtn8.Click += new System.EventHandler(this.toolBtn8_Click);
+            this.toolBtnRedo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolBtnRedo.Enabled = false;
+            this.toolBtnRedo.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolBtnRedo.Name = "toolBtnRedo";
+            this.toolBtnRedo.Size = new System.Drawing.Size(23, 22);
+            this.toolBtnRedo.ToolTipText = "Redo";
+            this.toolBtnRedo.Click += new System.EventHandler(this.toolBtnRedo_Click);
             // 
             // toolStripSeparator3
             // 
@@ -431,36 +431,36 @@ namespace CopyScreen
         private System.Windows.Forms.PictureBox picBilde;
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripDropDownButton toolBtn;
+        private System.Windows.Forms.ToolStripDropDownButton toolBtnColor;
         private System.Windows.Forms.ToolStripMenuItem toolBtnBlack;
         private System.Windows.Forms.ToolStripMenuItem toolBtnWhite;
         private System.Windows.Forms.ToolStripMenuItem toolBtnRed;
         private System.Windows.Forms.ToolStripMenuItem toolBtnGreen;
         private System.Windows.Forms.ToolStripMenuItem toolBtnBlue;
         private System.Windows.Forms.ToolStripMenuItem toolBtnYellow;
-        private System.Windows.Forms.ToolStripDropDownButton toolBtn2;
-        private System.Windows.Forms.ToolStripMenuItem toolBtn2Freehand;
-        private System.Windows.Forms.ToolStripMenuItem toolBtn2Rectangle;
-        private System.Windows.Forms.ToolStripMenuItem toolBtn2Ellipse;
-        private System.Windows.Forms.ToolStripMenuItem toolBtn2Arrow;
-        private System.Windows.Forms.ToolStripDropDownButton toolBtn3;
-        private System.Windows.Forms.ToolStripMenuItem toolBtn3px1;
-        private System.Windows.Forms.ToolStripMenuItem toolBtn3px3;
-        private System.Windows.Forms.ToolStripMenuItem toolBtn3px5;
-        private System.Windows.Forms.ToolStripMenuItem toolBtn3px7;
-        private System.Windows.Forms.ToolStripMenuItem toolBtn3px9;
+        private System.Windows.Forms.ToolStripDropDownButton toolBtnTool;
+        private System.Windows.Forms.ToolStripMenuItem toolBtnFreehand;
+        private System.Windows.Forms.ToolStripMenuItem toolBtnRectangle;
+        private System.Windows.Forms.ToolStripMenuItem toolBtnEllipse;
+        private System.Windows.Forms.ToolStripMenuItem toolBtnArrow;
+        private System.Windows.Forms.ToolStripDropDownButton toolBtnThickness;
+        private System.Windows.Forms.ToolStripMenuItem toolBtnPen1;
+        private System.Windows.Forms.ToolStripMenuItem toolBtnPen3;
+        private System.Windows.Forms.ToolStripMenuItem toolBtnPen5;
+        private System.Windows.Forms.ToolStripMenuItem toolBtnPen7;
+        private System.Windows.Forms.ToolStripMenuItem toolBtnPen9;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripButton toolBtn4;
+        private System.Windows.Forms.ToolStripButton toolBtnUndo;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
-        private System.Windows.Forms.ToolStripButton toolBtn6;
-        private System.Windows.Forms.ToolStripButton toolBtn5;
+        private System.Windows.Forms.ToolStripButton toolBtnCancel;
+        private System.Windows.Forms.ToolStripButton toolBtnOk;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
-        private System.Windows.Forms.ToolStripMenuItem toolBtn2Text;
-        private System.Windows.Forms.ToolStripMenuItem toolBtn3px13;
-        private System.Windows.Forms.ToolStripButton toolBtn7;
+        private System.Windows.Forms.ToolStripMenuItem toolBtnText;
+        private System.Windows.Forms.ToolStripMenuItem toolBtnPen13;
+        private System.Windows.Forms.ToolStripButton toolBtnMarker;
         private System.Windows.Forms.TextBox txtText;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
-        private System.Windows.Forms.ToolStripMenuItem toolBtn2Line;
-        private System.Windows.Forms.ToolStripButton toolBtn8;
+        private System.Windows.Forms.ToolStripMenuItem toolBtnLine;
+        private System.Windows.Forms.ToolStripButton toolBtnRedo;
     }
 }

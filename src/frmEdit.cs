@@ -105,10 +105,10 @@ namespace CopyScreen
                 mUndoID = mUndoList.Count - 1;
                 // After a truncation the newest snapshot is current, so there is nothing left to
                 // redo.
-                toolBtn8.Enabled = false;
+                toolBtnRedo.Enabled = false;
             }
-            if (mUndoID >= 0) toolBtn4.Enabled = true;
-            else toolBtn4.Enabled = false;
+            if (mUndoID >= 0) toolBtnUndo.Enabled = true;
+            else toolBtnUndo.Enabled = false;
         }
 
         /// <summary>
@@ -248,12 +248,12 @@ namespace CopyScreen
             // Compared via ToArgb, because Color equality also compares the name, so a colour read
             // back from an ARGB value would not equal Color.White.
             if (cl.ToArgb() == Color.White.ToArgb()) { txtText.ForeColor = Color.LightGray; }
-            if (cl.ToArgb() == Color.Black.ToArgb()) { toolBtn.Image = Properties.Resources.PenBlack.ToBitmap(); }
-            else if (cl.ToArgb() == Color.White.ToArgb()) { toolBtn.Image = Properties.Resources.PenWhite.ToBitmap(); }
-            else if (cl.ToArgb() == Color.Red.ToArgb()) { toolBtn.Image = Properties.Resources.PenRed.ToBitmap(); }
-            else if (cl.ToArgb() == Color.Green.ToArgb()) { toolBtn.Image = Properties.Resources.PenGreen.ToBitmap(); }
-            else if (cl.ToArgb() == Color.Blue.ToArgb()) { toolBtn.Image = Properties.Resources.PenBlue.ToBitmap(); }
-            else if (cl.ToArgb() == Color.Yellow.ToArgb()) { toolBtn.Image = Properties.Resources.PenYellow.ToBitmap(); }
+            if (cl.ToArgb() == Color.Black.ToArgb()) { toolBtnColor.Image = Properties.Resources.PenBlack.ToBitmap(); }
+            else if (cl.ToArgb() == Color.White.ToArgb()) { toolBtnColor.Image = Properties.Resources.PenWhite.ToBitmap(); }
+            else if (cl.ToArgb() == Color.Red.ToArgb()) { toolBtnColor.Image = Properties.Resources.PenRed.ToBitmap(); }
+            else if (cl.ToArgb() == Color.Green.ToArgb()) { toolBtnColor.Image = Properties.Resources.PenGreen.ToBitmap(); }
+            else if (cl.ToArgb() == Color.Blue.ToArgb()) { toolBtnColor.Image = Properties.Resources.PenBlue.ToBitmap(); }
+            else if (cl.ToArgb() == Color.Yellow.ToArgb()) { toolBtnColor.Image = Properties.Resources.PenYellow.ToBitmap(); }
         }
 
         // Enter more tools here
@@ -263,23 +263,23 @@ namespace CopyScreen
             // than drawn.
             drawTool = Tool;
             txtText.Visible = false;
-            if (Tool == DrawTool.FreeHand) { toolBtn2.Image = Properties.Resources.ToolFree.ToBitmap(); }
-            else if (Tool == DrawTool.Rectangle) { toolBtn2.Image = Properties.Resources.ToolRect.ToBitmap(); }
-            else if (Tool == DrawTool.Ellipse) { toolBtn2.Image = Properties.Resources.ToolEllipse.ToBitmap(); }
-            else if (Tool == DrawTool.Arrow) { toolBtn2.Image = Properties.Resources.ToolArrow.ToBitmap(); }
-            else if (Tool == DrawTool.Line) { toolBtn2.Image = Properties.Resources.ToolLine.ToBitmap(); }
-            else if (Tool == DrawTool.Text) { toolBtn2.Image = Properties.Resources.ToolText.ToBitmap(); }
+            if (Tool == DrawTool.FreeHand) { toolBtnTool.Image = Properties.Resources.ToolFree.ToBitmap(); }
+            else if (Tool == DrawTool.Rectangle) { toolBtnTool.Image = Properties.Resources.ToolRect.ToBitmap(); }
+            else if (Tool == DrawTool.Ellipse) { toolBtnTool.Image = Properties.Resources.ToolEllipse.ToBitmap(); }
+            else if (Tool == DrawTool.Arrow) { toolBtnTool.Image = Properties.Resources.ToolArrow.ToBitmap(); }
+            else if (Tool == DrawTool.Line) { toolBtnTool.Image = Properties.Resources.ToolLine.ToBitmap(); }
+            else if (Tool == DrawTool.Text) { toolBtnTool.Image = Properties.Resources.ToolText.ToBitmap(); }
         }
 
         private void MyLine(PenWidth PenW)
         {
             penWidth = PenW;
-            if (PenW == PenWidth.PenWidth1) { toolBtn3.Image = Properties.Resources.Pen1.ToBitmap(); }
-            else if (PenW == PenWidth.PenWidth3) { toolBtn3.Image = Properties.Resources.Pen3.ToBitmap(); }
-            else if (PenW == PenWidth.PenWidth5) { toolBtn3.Image = Properties.Resources.Pen5.ToBitmap(); }
-            else if (PenW == PenWidth.PenWidth7) { toolBtn3.Image = Properties.Resources.Pen7.ToBitmap(); }
-            else if (PenW == PenWidth.PenWidth9) { toolBtn3.Image = Properties.Resources.Pen9.ToBitmap(); }
-            else if (PenW == PenWidth.PenWidth13) { toolBtn3.Image = Properties.Resources.Pen13.ToBitmap(); }
+            if (PenW == PenWidth.PenWidth1) { toolBtnThickness.Image = Properties.Resources.Pen1.ToBitmap(); }
+            else if (PenW == PenWidth.PenWidth3) { toolBtnThickness.Image = Properties.Resources.Pen3.ToBitmap(); }
+            else if (PenW == PenWidth.PenWidth5) { toolBtnThickness.Image = Properties.Resources.Pen5.ToBitmap(); }
+            else if (PenW == PenWidth.PenWidth7) { toolBtnThickness.Image = Properties.Resources.Pen7.ToBitmap(); }
+            else if (PenW == PenWidth.PenWidth9) { toolBtnThickness.Image = Properties.Resources.Pen9.ToBitmap(); }
+            else if (PenW == PenWidth.PenWidth13) { toolBtnThickness.Image = Properties.Resources.Pen13.ToBitmap(); }
         }
         #endregion
 
@@ -287,32 +287,32 @@ namespace CopyScreen
         {
             // Initializing
             Icon = Properties.Resources.Edit16;
-            toolBtn.Image = Properties.Resources.PenBlack.ToBitmap();
+            toolBtnColor.Image = Properties.Resources.PenBlack.ToBitmap();
             toolBtnBlack.Image = Properties.Resources.PenBlack.ToBitmap();
             toolBtnWhite.Image = Properties.Resources.PenWhite.ToBitmap();
             toolBtnRed.Image = Properties.Resources.PenRed.ToBitmap();
             toolBtnBlue.Image = Properties.Resources.PenBlue.ToBitmap();
             toolBtnGreen.Image = Properties.Resources.PenGreen.ToBitmap();
             toolBtnYellow.Image = Properties.Resources.PenYellow.ToBitmap();
-            toolBtn2.Image = Properties.Resources.ToolFree.ToBitmap();
-            toolBtn2Freehand.Image = Properties.Resources.ToolFree.ToBitmap();
-            toolBtn2Rectangle.Image = Properties.Resources.ToolRect.ToBitmap();
-            toolBtn2Ellipse.Image = Properties.Resources.ToolEllipse.ToBitmap();
-            toolBtn2Arrow.Image = Properties.Resources.ToolArrow.ToBitmap();
-            toolBtn2Line.Image = Properties.Resources.ToolLine.ToBitmap();
-            toolBtn2Text.Image = Properties.Resources.ToolText.ToBitmap();
-            toolBtn3.Image = Properties.Resources.Pen1.ToBitmap();
-            toolBtn3px1.Image = Properties.Resources.Pen1.ToBitmap();
-            toolBtn3px3.Image = Properties.Resources.Pen3.ToBitmap();
-            toolBtn3px5.Image = Properties.Resources.Pen5.ToBitmap();
-            toolBtn3px7.Image = Properties.Resources.Pen7.ToBitmap();
-            toolBtn3px9.Image = Properties.Resources.Pen9.ToBitmap();
-            toolBtn3px13.Image = Properties.Resources.Pen13.ToBitmap();
-            toolBtn4.Image = Properties.Resources.Undo;
-            toolBtn5.Image = Properties.Resources.OK;
-            toolBtn6.Image = Properties.Resources.Cancel.ToBitmap();
-            toolBtn7.Image = Properties.Resources.ToolMarker.ToBitmap();
-            toolBtn8.Image = Properties.Resources.Redo;
+            toolBtnTool.Image = Properties.Resources.ToolFree.ToBitmap();
+            toolBtnFreehand.Image = Properties.Resources.ToolFree.ToBitmap();
+            toolBtnRectangle.Image = Properties.Resources.ToolRect.ToBitmap();
+            toolBtnEllipse.Image = Properties.Resources.ToolEllipse.ToBitmap();
+            toolBtnArrow.Image = Properties.Resources.ToolArrow.ToBitmap();
+            toolBtnLine.Image = Properties.Resources.ToolLine.ToBitmap();
+            toolBtnText.Image = Properties.Resources.ToolText.ToBitmap();
+            toolBtnThickness.Image = Properties.Resources.Pen1.ToBitmap();
+            toolBtnPen1.Image = Properties.Resources.Pen1.ToBitmap();
+            toolBtnPen3.Image = Properties.Resources.Pen3.ToBitmap();
+            toolBtnPen5.Image = Properties.Resources.Pen5.ToBitmap();
+            toolBtnPen7.Image = Properties.Resources.Pen7.ToBitmap();
+            toolBtnPen9.Image = Properties.Resources.Pen9.ToBitmap();
+            toolBtnPen13.Image = Properties.Resources.Pen13.ToBitmap();
+            toolBtnUndo.Image = Properties.Resources.Undo;
+            toolBtnOk.Image = Properties.Resources.OK;
+            toolBtnCancel.Image = Properties.Resources.Cancel.ToBitmap();
+            toolBtnMarker.Image = Properties.Resources.ToolMarker.ToBitmap();
+            toolBtnRedo.Image = Properties.Resources.Redo;
             // The picture box is sized to the capture, so it can overflow the panel and be
             // scrolled.
             picBilde.Image = frmMain.m_Bitmap;
@@ -601,120 +601,120 @@ namespace CopyScreen
         }
         #endregion
 
-        #region "toolBtn3px1_Click" 'Pen width 1px selected
-        private void toolBtn3px1_Click(object sender, System.EventArgs e)
+        #region "toolBtnPen1_Click" 'Pen width 1px selected
+        private void toolBtnPen1_Click(object sender, System.EventArgs e)
         {
             MyLine(PenWidth.PenWidth1);
         }
         #endregion
 
-        #region "toolBtn3px3_Click" 'Pen width 3px selected
-        private void toolBtn3px3_Click(object sender, System.EventArgs e)
+        #region "toolBtnPen3_Click" 'Pen width 3px selected
+        private void toolBtnPen3_Click(object sender, System.EventArgs e)
         {
             MyLine(PenWidth.PenWidth3);
         }
         #endregion
 
-        #region "toolBtn3px5_Click" 'Pen width 5px selected
-        private void toolBtn3px5_Click(object sender, System.EventArgs e)
+        #region "toolBtnPen5_Click" 'Pen width 5px selected
+        private void toolBtnPen5_Click(object sender, System.EventArgs e)
         {
             MyLine(PenWidth.PenWidth5);
         }
         #endregion
 
-        #region "toolBtn3px7_Click" 'Pen width 7px selected
-        private void toolBtn3px7_Click(object sender, System.EventArgs e)
+        #region "toolBtnPen7_Click" 'Pen width 7px selected
+        private void toolBtnPen7_Click(object sender, System.EventArgs e)
         {
             MyLine(PenWidth.PenWidth7);
         }
         #endregion
 
-        #region "toolBtn3px9_Click" 'Pen width 9px selected
-        private void toolBtn3px9_Click(object sender, System.EventArgs e)
+        #region "toolBtnPen9_Click" 'Pen width 9px selected
+        private void toolBtnPen9_Click(object sender, System.EventArgs e)
         {
             MyLine(PenWidth.PenWidth9);
         }
         #endregion
 
-        #region "toolBtn3px13_Click" 'Pen width 13px selected
-        private void toolBtn3px13_Click(object sender, System.EventArgs e)
+        #region "toolBtnPen13_Click" 'Pen width 13px selected
+        private void toolBtnPen13_Click(object sender, System.EventArgs e)
         {
             MyLine(PenWidth.PenWidth13);
         }
         #endregion
 
-        #region "toolBtn2Freehand_Click" 'Freehand drawing selected
-        private void toolBtn2Freehand_Click(object sender, System.EventArgs e)
+        #region "toolBtnFreehand_Click" 'Freehand drawing selected
+        private void toolBtnFreehand_Click(object sender, System.EventArgs e)
         {
             MyTool(DrawTool.FreeHand);
         }
         #endregion
 
-        #region "toolBtn2Rectangle_Click" 'Rectangle drawing selected
-        private void toolBtn2Rectangle_Click(object sender, System.EventArgs e)
+        #region "toolBtnRectangle_Click" 'Rectangle drawing selected
+        private void toolBtnRectangle_Click(object sender, System.EventArgs e)
         {
             MyTool(DrawTool.Rectangle);
         }
         #endregion
 
-        #region "toolBtn2Ellipse_Click" 'Ellipse drawing selected
-        private void toolBtn2Ellipse_Click(object sender, System.EventArgs e)
+        #region "toolBtnEllipse_Click" 'Ellipse drawing selected
+        private void toolBtnEllipse_Click(object sender, System.EventArgs e)
         {
             MyTool(DrawTool.Ellipse);
         }
         #endregion
 
-        #region "toolBtn2Arrow_Click" 'Arrow drawing selected
-        private void toolBtn2Arrow_Click(object sender, System.EventArgs e)
+        #region "toolBtnArrow_Click" 'Arrow drawing selected
+        private void toolBtnArrow_Click(object sender, System.EventArgs e)
         {
             MyTool(DrawTool.Arrow);
         }
         #endregion
 
-        #region "toolBtn2Line_Click" 'Line drawing selected
-        private void toolBtn2Line_Click(object sender, System.EventArgs e)
+        #region "toolBtnLine_Click" 'Line drawing selected
+        private void toolBtnLine_Click(object sender, System.EventArgs e)
         {
             MyTool(DrawTool.Line);
         }
         #endregion
 
-        #region "toolBtn2Text_Click" 'Write text selected
-        private void toolBtn2Text_Click(object sender, System.EventArgs e)
+        #region "toolBtnText_Click" 'Write text selected
+        private void toolBtnText_Click(object sender, System.EventArgs e)
         {
             MyTool(DrawTool.Text);
         }
         #endregion
 
-        #region "toolBtn4_Click" 'Undo selected
+        #region "toolBtnUndo_Click" 'Undo selected
         /// <summary>
         /// The index never goes below 0, so the original capture is the oldest state. Redo is
         /// enabled after any undo.
         /// </summary>
-        private void toolBtn4_Click(object sender, System.EventArgs e)
+        private void toolBtnUndo_Click(object sender, System.EventArgs e)
         {
             mUndoID -= 1; if (mUndoID < 0) mUndoID = 0;
             picBilde.Image = mUndoList[mUndoID]; mBitmap = mUndoList[mUndoID];
-            if (mUndoID == 0) toolBtn4.Enabled = false;
-            else toolBtn4.Enabled = true;
+            if (mUndoID == 0) toolBtnUndo.Enabled = false;
+            else toolBtnUndo.Enabled = true;
 
-            if (mUndoID >= 0) toolBtn8.Enabled = true;
-            else toolBtn8.Enabled = false;
+            if (mUndoID >= 0) toolBtnRedo.Enabled = true;
+            else toolBtnRedo.Enabled = false;
         }
         #endregion
 
-        #region "toolBtn8_Click" 'Redo selected
-        private void toolBtn8_Click(object sender, EventArgs e)
+        #region "toolBtnRedo_Click" 'Redo selected
+        private void toolBtnRedo_Click(object sender, EventArgs e)
         {
             // Clamped to the newest snapshot. Redo is disabled once it is reached.
             mUndoID += 1; if (mUndoID > mUndoList.Count - 1) mUndoID = mUndoList.Count - 1;
             picBilde.Image = mUndoList[mUndoID]; mBitmap = mUndoList[mUndoID];
-            if (mUndoID != 0) toolBtn4.Enabled = true; else toolBtn4.Enabled = false;
-            if (mUndoID == mUndoList.Count - 1) toolBtn8.Enabled = false; else toolBtn8.Enabled = true;
+            if (mUndoID != 0) toolBtnUndo.Enabled = true; else toolBtnUndo.Enabled = false;
+            if (mUndoID == mUndoList.Count - 1) toolBtnRedo.Enabled = false; else toolBtnRedo.Enabled = true;
         }
         #endregion
 
-        #region "toolBtn5_Click" 'OK selected
-        private void toolBtn5_Click(object sender, EventArgs e)
+        #region "toolBtnOk_Click" 'OK selected
+        private void toolBtnOk_Click(object sender, EventArgs e)
         {
             // Only OK passes the edited image back. Cancel and Escape just close, leaving
             // frmMain.m_Bitmap as it was.
@@ -723,18 +723,18 @@ namespace CopyScreen
         }
         #endregion
 
-        #region "toolBtn6_Click" 'Cancel selected
-        private void toolBtn6_Click(object sender, EventArgs e)
+        #region "toolBtnCancel_Click" 'Cancel selected
+        private void toolBtnCancel_Click(object sender, EventArgs e)
         {
             Close();
         }
         #endregion
 
-        #region "toolBtn7_Click" 'Transparency selected
-        private void toolBtn7_Click(object sender, EventArgs e)
+        #region "toolBtnMarker_Click" 'Transparency selected
+        private void toolBtnMarker_Click(object sender, EventArgs e)
         {
             // Drawing on the image with about 50% transparency
-            mTransparency = toolBtn7.Checked;
+            mTransparency = toolBtnMarker.Checked;
         }
         #endregion
 

@@ -145,10 +145,10 @@ namespace CopyScreen.Tests
             {
                 edit.Show();
                 Call(edit, "toolBtnRed_Click", null, EventArgs.Empty);
-                Call(edit, "toolBtn2Rectangle_Click", null, EventArgs.Empty);
-                Call(edit, "toolBtn3px5_Click", null, EventArgs.Empty);
+                Call(edit, "toolBtnRectangle_Click", null, EventArgs.Empty);
+                Call(edit, "toolBtnPen5_Click", null, EventArgs.Empty);
                 Drag(edit, "picBilde_Mouse", new Point(20, 20), new Point(80, 60));
-                Call(edit, "toolBtn5_Click", null, EventArgs.Empty);
+                Call(edit, "toolBtnOk_Click", null, EventArgs.Empty);
             }
             var picture = (Bitmap)frmMain.m_Bitmap;
             Assert.AreEqual(Color.Red.ToArgb(), picture.GetPixel(20, 40).ToArgb());

@@ -91,27 +91,27 @@ namespace CopyScreen.Tests
             {
                 edit.Show();
                 Call(edit, "toolBtnBlack_Click", null, EventArgs.Empty);
-                Call(edit, "toolBtn2Line_Click", null, EventArgs.Empty);
+                Call(edit, "toolBtnLine_Click", null, EventArgs.Empty);
                 Drag(edit, "picBilde_Mouse", new Point(10, 10), new Point(90, 10));
                 Drag(edit, "picBilde_Mouse", new Point(10, 50), new Point(90, 50));
-                Call(edit, "toolBtn4_Click", null, EventArgs.Empty);
-                Call(edit, "toolBtn4_Click", null, EventArgs.Empty);
+                Call(edit, "toolBtnUndo_Click", null, EventArgs.Empty);
+                Call(edit, "toolBtnUndo_Click", null, EventArgs.Empty);
                 Assert.AreEqual(0, Get<int>(edit, "mUndoID"));
                 Drag(edit, "picBilde_Mouse", new Point(10, 90), new Point(90, 90));
 
                 var undo = Get<List<Bitmap>>(edit, "mUndoList");
                 Assert.AreEqual(2, undo.Count);
                 Assert.AreEqual(1, Get<int>(edit, "mUndoID"));
-                Assert.IsFalse(Get<ToolStripButton>(edit, "toolBtn8").Enabled);
+                Assert.IsFalse(Get<ToolStripButton>(edit, "toolBtnRedo").Enabled);
                 var picture = (Bitmap)Get<PictureBox>(edit, "picBilde").Image;
                 Assert.AreEqual(Color.White.ToArgb(), picture.GetPixel(50, 10).ToArgb());
                 Assert.AreEqual(Color.Black.ToArgb(), picture.GetPixel(50, 90).ToArgb());
 
-                Call(edit, "toolBtn4_Click", null, EventArgs.Empty);
-                Assert.IsFalse(Get<ToolStripButton>(edit, "toolBtn4").Enabled);
-                Call(edit, "toolBtn8_Click", null, EventArgs.Empty);
+                Call(edit, "toolBtnUndo_Click", null, EventArgs.Empty);
+                Assert.IsFalse(Get<ToolStripButton>(edit, "toolBtnUndo").Enabled);
+                Call(edit, "toolBtnRedo_Click", null, EventArgs.Empty);
                 Assert.AreEqual(1, Get<int>(edit, "mUndoID"));
-                Assert.IsFalse(Get<ToolStripButton>(edit, "toolBtn8").Enabled);
+                Assert.IsFalse(Get<ToolStripButton>(edit, "toolBtnRedo").Enabled);
                 edit.Close();
             }
         }
@@ -126,9 +126,9 @@ namespace CopyScreen.Tests
                 edit.Show();
                 // The marker draws the colour about half transparent.
                 Call(edit, "toolBtnBlack_Click", null, EventArgs.Empty);
-                Get<ToolStripButton>(edit, "toolBtn7").PerformClick();
-                Call(edit, "toolBtn3px9_Click", null, EventArgs.Empty);
-                Call(edit, "toolBtn2Line_Click", null, EventArgs.Empty);
+                Get<ToolStripButton>(edit, "toolBtnMarker").PerformClick();
+                Call(edit, "toolBtnPen9_Click", null, EventArgs.Empty);
+                Call(edit, "toolBtnLine_Click", null, EventArgs.Empty);
                 Drag(edit, "picBilde_Mouse", new Point(10, 20), new Point(190, 20));
                 var marked = ((Bitmap)Get<PictureBox>(edit, "picBilde").Image).GetPixel(100, 20);
                 Assert.That(marked.R, Is.InRange(120, 140));
@@ -142,7 +142,7 @@ namespace CopyScreen.Tests
                 Assert.IsTrue(text.Font.Bold);
 
                 // Escape only ends the typing while a text is being entered, then closes.
-                Call(edit, "toolBtn2Text_Click", null, EventArgs.Empty);
+                Call(edit, "toolBtnText_Click", null, EventArgs.Empty);
                 Drag(edit, "picBilde_Mouse", new Point(20, 60), new Point(20, 60));
                 Assert.IsTrue(text.Visible);
                 Call(edit, "frmEdit_KeyUp", edit, new KeyEventArgs(Keys.Escape));
