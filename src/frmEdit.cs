@@ -118,18 +118,18 @@ namespace CopyScreen
         /// </summary>
         Rectangle BoundingBox(List<Point> points, int PenTick=1)
         {
-            // Height
-            IEnumerable<int> at = from p in points.Cast<Point>() select p.X;
-            int high = at.Min();
-            int low = at.Max();
+            // Width
+            IEnumerable<int> xValues = from p in points select p.X;
+            int left = xValues.Min();
+            int right = xValues.Max();
 
-            IEnumerable<int> al = from p in points.Cast<Point>() select p.Y;
-            int top = al.Min();
-            int bottom = al.Max();
+            IEnumerable<int> yValues = from p in points select p.Y;
+            int top = yValues.Min();
+            int bottom = yValues.Max();
 
             // PenTick / 2 is integer division, so for odd widths the left/top margin is half a
             // pixel smaller than the pen's half-width.
-            return new Rectangle(high - (PenTick / 2), top - (PenTick / 2), low - high + PenTick, bottom - top + PenTick);
+            return new Rectangle(left - (PenTick / 2), top - (PenTick / 2), right - left + PenTick, bottom - top + PenTick);
         }
 
         /// <summary>
@@ -192,11 +192,11 @@ namespace CopyScreen
         }
 
 
-        bool EnA; bool EnB;
+        bool mHScrollUsed; bool mVScrollUsed;
         /// <summary>
-        /// Enables a scroll bar only when the picture overflows the panel on that axis. EnA/EnB
-        /// note that the bar was in use, so its value is reset to 0 once when the picture fits
-        /// again.
+        /// Enables a scroll bar only when the picture overflows the panel on that axis.
+        /// mHScrollUsed/mVScrollUsed note that the bar was in use, so its value is reset to 0 once
+        /// when the picture fits again.
         /// </summary>
         private void Scrolle()
         {
@@ -211,12 +211,12 @@ namespace CopyScreen
                 // picBilde.Width - (picBilde.Width - pnl1.Width) equals pnl1.Width. Example:
                 // picture 1000, panel 400 gives 400.
                 hsc1.LargeChange = picBilde.Width - (picBilde.Width - pnl1.Width);
-                EnA = true;
+                mHScrollUsed = true;
             }
             else
             {
                 hsc1.Enabled = false;
-                if (EnA == true) { hsc1.Value = 0; EnA = false; }
+                if (mHScrollUsed == true) { hsc1.Value = 0; mHScrollUsed = false; }
             }
 
             if (picBilde.Height > pnl1.Height)
@@ -225,12 +225,12 @@ namespace CopyScreen
                 if (pnl1.Height < picBilde.Height) { picBilde.Top = vsc1.Value - (vsc1.Value * 2); }
                 vsc1.Maximum = picBilde.Height;
                 vsc1.LargeChange = picBilde.Height - (picBilde.Height - pnl1.Height);
-                EnB = true;
+                mVScrollUsed = true;
             }
             else
             {
                 vsc1.Enabled = false;
-                if (EnB == true) { vsc1.Value = 0; EnB = false; }
+                if (mVScrollUsed == true) { vsc1.Value = 0; mVScrollUsed = false; }
             }
         }
         #endregion
@@ -323,21 +323,21 @@ namespace CopyScreen
             vsc1.Maximum = Math.Max(0, picBilde.Height - pnl1.Height);
 
             // Registration
-            this.Left = (Int16)Convert.ToInt16(Microsoft.Win32.Registry.GetValue(mRegisterSted, "EditLeft", Convert.ToInt16(200)));
-            this.Top = (Int16)Convert.ToInt16(Microsoft.Win32.Registry.GetValue(mRegisterSted, "EditTop", Convert.ToInt16(100)));
-            this.Width = (Int16)Convert.ToInt16(Microsoft.Win32.Registry.GetValue(mRegisterSted, "EditWidth", Convert.ToInt16(700)));
-            this.Height = (Int16)Convert.ToInt16(Microsoft.Win32.Registry.GetValue(mRegisterSted, "EditHeight", Convert.ToInt16(500)));
+            this.Left = Convert.ToInt16(Microsoft.Win32.Registry.GetValue(mRegisterSted, "EditLeft", Convert.ToInt16(200)));
+            this.Top = Convert.ToInt16(Microsoft.Win32.Registry.GetValue(mRegisterSted, "EditTop", Convert.ToInt16(100)));
+            this.Width = Convert.ToInt16(Microsoft.Win32.Registry.GetValue(mRegisterSted, "EditWidth", Convert.ToInt16(700)));
+            this.Height = Convert.ToInt16(Microsoft.Win32.Registry.GetValue(mRegisterSted, "EditHeight", Convert.ToInt16(500)));
             // Colour is stored as a 32-bit ARGB value, so a saved alpha comes back too.
             Color Cl = Color.FromArgb(Convert.ToInt32(Microsoft.Win32.Registry.GetValue(mRegisterSted, "EditColor", Color.Black.ToArgb())));
             MyColor(Cl);
-            Int16 I1 = Convert.ToInt16(Microsoft.Win32.Registry.GetValue(mRegisterSted, "EditTool", Convert.ToInt16(0)));
+            Int16 StoredTool = Convert.ToInt16(Microsoft.Win32.Registry.GetValue(mRegisterSted, "EditTool", Convert.ToInt16(0)));
             // The tool and pen are stored as their numeric enum values. Enum.Parse on a numeric
             // string also accepts numbers with no named member, in which case MyTool/MyLine change
             // no icon.
-            DrawTool Tool = (DrawTool)Enum.Parse(typeof(DrawTool), I1.ToString());
+            DrawTool Tool = (DrawTool)Enum.Parse(typeof(DrawTool), StoredTool.ToString());
             MyTool(Tool);
-            Int16 I2 = Convert.ToInt16(Microsoft.Win32.Registry.GetValue(mRegisterSted, "EditPen", Convert.ToInt16(1)));
-            PenWidth PenW = (PenWidth)Enum.Parse(typeof(PenWidth), I2.ToString());
+            Int16 StoredPen = Convert.ToInt16(Microsoft.Win32.Registry.GetValue(mRegisterSted, "EditPen", Convert.ToInt16(1)));
+            PenWidth PenW = (PenWidth)Enum.Parse(typeof(PenWidth), StoredPen.ToString());
             MyLine(PenW);
 
             // Initialize Undo
@@ -460,13 +460,13 @@ namespace CopyScreen
             mSelecting = false;
 
             // Alpha 125 of 255 gives the roughly half-transparent marker stroke.
-            Color aa = Color.FromArgb(255, mSelColor);
-            if (mTransparency) aa = Color.FromArgb(125, mSelColor);
+            Color DrawColor = Color.FromArgb(255, mSelColor);
+            if (mTransparency) DrawColor = Color.FromArgb(125, mSelColor);
 
             // Free-Hand drawing
             if (drawTool == DrawTool.FreeHand && Points != null ? Points.Count > 1 : false)
             {
-                using (Pen pn = new Pen(aa, Convert.ToInt16(penWidth)))
+                using (Pen pn = new Pen(DrawColor, Convert.ToInt16(penWidth)))
                 {
                     pn.StartCap = LineCap.Round; pn.EndCap = LineCap.Round; pn.LineJoin = LineJoin.Round;  // Rounded corners
                     // Draws on a copy, so snapshots already in the undo list stay untouched.
@@ -485,7 +485,7 @@ namespace CopyScreen
             // Drawing Rectangle/Ellipse/Line/Arrow
             if (drawTool == DrawTool.Rectangle || drawTool == DrawTool.Ellipse || drawTool == DrawTool.Arrow || drawTool == DrawTool.Line)
             {
-                using (Pen pn = new Pen(aa, Convert.ToInt16(penWidth)))
+                using (Pen pn = new Pen(DrawColor, Convert.ToInt16(penWidth)))
                 {
                     Bitmap Bm = new Bitmap(mBitmap); Graphics gr = Graphics.FromImage(Bm);
                     gr.SmoothingMode = SmoothingMode.AntiAlias;
@@ -528,13 +528,13 @@ namespace CopyScreen
             if (mSelecting)
             {
                 // Color
-                Color aa = Color.FromArgb(255, mSelColor);
-                if (mTransparency) aa = Color.FromArgb(125, mSelColor);
+                Color DrawColor = Color.FromArgb(255, mSelColor);
+                if (mTransparency) DrawColor = Color.FromArgb(125, mSelColor);
 
                 // FreeHand drawing
                 if (drawTool == DrawTool.FreeHand && Points != null? Points.Count > 1: false)
                 {
-                    using (Pen pn = new Pen(aa, Convert.ToInt16(penWidth)))
+                    using (Pen pn = new Pen(DrawColor, Convert.ToInt16(penWidth)))
                     {
                         pn.StartCap = LineCap.Round; pn.EndCap = LineCap.Round; pn.LineJoin = LineJoin.Round;  // Rounded corners
                         e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
@@ -544,7 +544,7 @@ namespace CopyScreen
                 // Drawing Rectangle/Ellipse/Line/Arrow
                 if (drawTool == DrawTool.Rectangle || drawTool == DrawTool.Ellipse || drawTool == DrawTool.Arrow || drawTool == DrawTool.Line)
                 {
-                    using (Pen pn = new Pen(aa, Convert.ToInt16(penWidth) ))
+                    using (Pen pn = new Pen(DrawColor, Convert.ToInt16(penWidth) ))
                     {
                         e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
                         if (drawTool == DrawTool.Rectangle) { e.Graphics.DrawRectangle(pn, Global.TurnRect(x2, y2, MyRect)); }
@@ -777,9 +777,9 @@ namespace CopyScreen
             // Return
             if (e.KeyCode == Keys.Return)
             {
-                Color aa = Color.FromArgb(255, mSelColor);
-                if (mTransparency) aa = Color.FromArgb(125, mSelColor);
-                using (Pen pn = new Pen(aa, Convert.ToInt16(penWidth)))
+                Color DrawColor = Color.FromArgb(255, mSelColor);
+                if (mTransparency) DrawColor = Color.FromArgb(125, mSelColor);
+                using (Pen pn = new Pen(DrawColor, Convert.ToInt16(penWidth)))
                 {
                     Bitmap Bm = new Bitmap(mBitmap);
                     Graphics gr = Graphics.FromImage(Bm);
@@ -790,7 +790,7 @@ namespace CopyScreen
                     else { gr.TextRenderingHint = TextRenderingHint.AntiAlias; }
 
                     Font DrawFont = new Font(txtText.Font, txtText.Font.Style);
-                    Brush DrawBrush = new SolidBrush(aa);
+                    Brush DrawBrush = new SolidBrush(DrawColor);
                     // Nudges the drawing rectangle (3 px left, 3 px down, 25 px wider) so the text
                     // drawn by DrawString lines up with where it appeared in the box.
                     MyRect.X -= 3;
