@@ -624,24 +624,24 @@ namespace CopyScreen
             picPrev.Image = ResizeImage(m_Bitmap, picPrev.Width, picPrev.Height);
         }
 
-        private void CopySelected(Enum SelectSelection)
+        private void CopySelected(Global.SelectSelection Selection)
         {
             if(Visible)
                 Visible = false;
 
-            if(Convert.ToInt16(SelectSelection) == 0)
+            if(Selection == Global.SelectSelection.Fixed16)
                 Global.SelectionStyle = Global.SelectSelection.Fixed16;
-            else if(Convert.ToInt16(SelectSelection) == 1)
+            else if(Selection == Global.SelectSelection.Fixed32)
                 Global.SelectionStyle = Global.SelectSelection.Fixed32;
-            else if(Convert.ToInt16(SelectSelection) == 2)
+            else if(Selection == Global.SelectSelection.Fixed48)
                 Global.SelectionStyle = Global.SelectSelection.Fixed48;
-            else if(Convert.ToInt16(SelectSelection) == 3)
+            else if(Selection == Global.SelectSelection.Fixed64)
                 Global.SelectionStyle = Global.SelectSelection.Fixed64;
-            else if(Convert.ToInt16(SelectSelection) == 4)
+            else if(Selection == Global.SelectSelection.Fixed128)
                 Global.SelectionStyle = Global.SelectSelection.Fixed128;
-            else if(Convert.ToInt16(SelectSelection) == 5)
+            else if(Selection == Global.SelectSelection.Rectangle)
                 Global.SelectionStyle = Global.SelectSelection.Rectangle;
-            else if(Convert.ToInt16(SelectSelection) == 6)
+            else if(Selection == Global.SelectSelection.FreeHand)
                 Global.SelectionStyle = Global.SelectSelection.FreeHand;
 
             System.Threading.Thread.Sleep(500);
@@ -714,10 +714,10 @@ namespace CopyScreen
         private System.Drawing.Bitmap TakeScreenShot()
         {
             var sz = new Size(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height);
-            var Save = new Bitmap(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height);
-            using(var g = Graphics.FromImage(Save))
+            var ScreenShot = new Bitmap(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height);
+            using(var g = Graphics.FromImage(ScreenShot))
                 g.CopyFromScreen(new Point(0, 0), new Point(0, 0), sz);
-            return Save;
+            return ScreenShot;
         }
 
         private Size GetImageRatio(int ImageWidth, int ImageHeight, int RectWidth, int RectHeight)

@@ -452,8 +452,7 @@ namespace CopyScreen
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
             // This sets only the preview window's position and size on the desktop, 800 by 800 at
             // 50,50. It does not affect the printed page.
-            var rectangle1 = new Rectangle(50, 50, 800, 800);
-            var printPreviewDialog = new PrintPreviewDialog { Document = pd, ShowIcon = true, Icon = Properties.Resources.Print16, DesktopBounds = rectangle1 };
+            var printPreviewDialog = new PrintPreviewDialog { Document = pd, ShowIcon = true, Icon = Properties.Resources.Print16, DesktopBounds = new Rectangle(50, 50, 800, 800) };
             printPreviewDialog.ShowDialog(this);
             printPreviewDialog.Dispose();
             pd.Dispose();
