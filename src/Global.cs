@@ -50,7 +50,7 @@ namespace CopyScreen
         {
             try
             {
-                MailAddress m = new MailAddress(emailaddress);
+                new MailAddress(emailaddress);
                 return true;
             }
             catch

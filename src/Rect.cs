@@ -65,7 +65,7 @@ namespace CopyScreen
         /// <summary>
         /// Den Bereich auslesen, der die Punkte umschließt!
         /// </summary>
-        public Rectangle GetRectWidth()
+        public Rectangle GetClipBounds()
         {
             return GetPointListBounds(points);
         }
